@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Replay : MonoBehaviour
+{
+    void Start ()
+    {
+	}
+
+    void StartReplay()
+    {
+    }
+}
