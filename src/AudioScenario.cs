@@ -29,7 +29,7 @@ public class AudioScenario : MonoBehaviour
             Invoke("Play", loopAfter);
         }
         nextAudio = 0;
-        PlayNext();
+        Invoke("PlayNext", delaysFromStart[0]);
     }
 
     void PlayNext()
@@ -39,9 +39,9 @@ public class AudioScenario : MonoBehaviour
 
         if (nextAudio < audioPlayers.Length)
         {
-            // Each delay counts from the previous clip, despite the name; delaysFromStart needs as
-            // many entries as audioPlayers, and entry 0 is never read.
-            Invoke("PlayNext", delaysFromStart[nextAudio]);
+            // Each delay counts from the start of the sequence, so wait the difference from the
+            // previous entry; delaysFromStart needs as many entries as audioPlayers.
+            Invoke("PlayNext", delaysFromStart[nextAudio] - delaysFromStart[nextAudio - 1]);
         }
     }
 }

@@ -51,6 +51,7 @@ public class Ball : MonoBehaviour
 		this.spinForce = spinForce;
 		this.spinForceAngle = spinForceAngle;
 		isStriked = true;
+		GameManager.beginStrike.Invoke();
 	}
 
 	public void Reset()

@@ -48,9 +48,8 @@ public class Crosspromo : MonoBehaviour {
         if (PlayerPrefs.HasKey ("crosspromo_icon_1")) {
             PlayerPrefs.SetInt ("crosspromo_icon_1", PlayerPrefs.GetInt ("crosspromo_icon_1") + 1);
         } else {
-            // The first click stores 0, not 1, so the count reaches 6 and passes the check in
-            // Start only on the seventh click.
-            PlayerPrefs.SetInt ("crosspromo_icon_1", 0);
+            // The first click stores 1, so the count passes the check in Start on the sixth click.
+            PlayerPrefs.SetInt ("crosspromo_icon_1", 1);
         }
     }
 

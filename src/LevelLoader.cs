@@ -13,9 +13,6 @@ public class LevelLoader : MonoBehaviour
     [SerializeField]
     private string _loadingSceneName = "Loading";
 
-    /// <summary>
-    /// Declared here but never raised by this class.
-    /// </summary>
     public static event Action OnGameStartLoading;
 
     public static event Action OnMenuStartLoading;
@@ -36,12 +33,14 @@ public class LevelLoader : MonoBehaviour
             // The loading scene reads "NextLevel" to know which scene to open, so it must be set
             // before Load.
             PlayerPrefs.SetString("NextLevel", _gameSceneName);
+            OnGameStartLoading?.Invoke();
             Load(_loadingSceneName);
     }
 
     public void LoadMenu()
     {
             PlayerPrefs.SetString("NextLevel", _menuSceneName);
+            OnMenuStartLoading?.Invoke();
             Load(_loadingSceneName);
     }
 }

@@ -5,7 +5,7 @@ public class PlayerStatisticsCounter : MonoBehaviour
     private void Start ()
     {
         // Listeners are added only in Championship mode, so other modes record no team statistics.
-        if(GameManager.gameMode == GameMode.Championship)
+        if(MissionManager.gameMode == GameMode.Championship)
         {
             GameManager.beginStrike.AddListener(OnKick);
             GameManager.onGoal.AddListener(OnGoal);

@@ -1,0 +1,8 @@
+public enum GameMode
+{
+	Championship,
+	TimeTrial,
+	OneMiss,
+	Balls,
+	Training
+}

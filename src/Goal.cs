@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Goal : MonoBehaviour
+{
+	private void OnTriggerEnter(Collider coll)
+	{
+		GameManager.onGoal.Invoke();
+	}
+}

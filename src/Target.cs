@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Target : MonoBehaviour
+{
+	private void OnTriggerEnter(Collider coll)
+	{
+		GameManager.onScore.Invoke();
+	}
+}

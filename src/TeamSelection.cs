@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TeamSelection : MonoBehaviour
+{
+	public static Team currentTeam;
+
+	public void Select(Team team)
+	{
+		currentTeam = team;
+	}
+}

@@ -1,0 +1,34 @@
+// Stand-in for Google mobile ads' InterstitialAd: it loads on a later frame; Show records the display and closes it.
+using UnityEngine;
+
+namespace GoogleMobileAds.Api;
+
+public class InterstitialAd
+{
+	public static int shown;
+
+	bool loaded;
+
+	public event EventHandler<EventArgs> OnAdLoaded, OnAdClosed;
+
+	public InterstitialAd(string adUnitId)
+	{
+	}
+
+	public void LoadAd(AdRequest request) => Engine.Schedule(null, 0.1f, () =>
+	{
+		loaded = true;
+		OnAdLoaded?.Invoke(this, EventArgs.Empty);
+	});
+
+	public bool IsLoaded() => loaded;
+
+	public void Show()
+	{
+		shown++;
+		Console.WriteLine("Interstitial ad shown");
+		OnAdClosed?.Invoke(this, EventArgs.Empty);
+	}
+
+	public void Destroy() => loaded = false;
+}

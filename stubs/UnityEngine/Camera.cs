@@ -1,0 +1,6 @@
+// Stand-in for Unity's Camera; nothing is rendered.
+namespace UnityEngine;
+
+public class Camera : Behaviour
+{
+}

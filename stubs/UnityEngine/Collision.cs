@@ -1,0 +1,6 @@
+// Stand-in for Unity's Collision.
+namespace UnityEngine;
+
+public class Collision
+{
+}

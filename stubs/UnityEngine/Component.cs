@@ -1,0 +1,11 @@
+// Stand-in for Unity's Component.
+namespace UnityEngine;
+
+public class Component : Object
+{
+	public GameObject gameObject;
+
+	public Transform transform => gameObject.transform;
+
+	public T GetComponent<T>() => gameObject.GetComponent<T>();
+}

@@ -1,0 +1,45 @@
+// Stand-in for Unity's player loop: the host runs frames of 0.02 s.
+namespace UnityEngine;
+
+public static class Engine
+{
+	const float Step = 0.02f;
+
+	static List<(Object owner, float due, Action action)> timers = new();
+
+	internal static void Schedule(Object owner, float delay, Action action) => timers.Add((owner, Time.time + delay, action));
+
+	public static void Run(float seconds)
+	{
+		for (int i = Math.Max(1, (int)Math.Round(seconds / Step)); i > 0; i--)
+			Frame();
+	}
+
+	static void Frame()
+	{
+		Time.deltaTime = Step * Time.timeScale;
+		Time.time += Time.deltaTime;
+		Each("Start");
+		Each("FixedUpdate");
+		Each("Update");
+		foreach (var t in timers.Where(t => t.due <= Time.time).ToArray())
+		{
+			timers.Remove(t);
+			if (t.owner == null || t.owner)
+				t.action();
+		}
+		Each("LateUpdate");
+	}
+
+	// Start goes to the scripts not yet started, every other call to those started.
+	static void Each(string method)
+	{
+		foreach (GameObject go in GameObject.all.ToArray())
+			foreach (Behaviour b in go.Behaviours)
+				if (go.activeSelf && b.enabled && b && b.started != (method == "Start"))
+				{
+					b.started = true;
+					b.Call(method);
+				}
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Unity's RequireComponent, honoured by AddComponent.
+namespace UnityEngine;
+
+[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+public class RequireComponent : Attribute
+{
+	public Type type;
+
+	public RequireComponent(Type type) => this.type = type;
+}
