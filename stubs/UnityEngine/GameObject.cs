@@ -1,5 +1,6 @@
 // Stand-in for Unity's GameObject: components, activation and the messages the host delivers.
 using System.Reflection;
+using UnityEngine.Events;
 
 namespace UnityEngine;
 
@@ -31,6 +32,9 @@ public class GameObject : Object
 				AddComponent(r.type);
 		var c = (Component)Activator.CreateInstance(type);
 		c.gameObject = this;
+		// As Unity's serializer does, a script's public event fields are never null.
+		foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(UnityEvent)))
+			f.SetValue(c, f.GetValue(c) ?? new UnityEvent());
 		components.Add(c);
 		// On an inactive object the component wakes when the object is first activated.
 		if (activeSelf)
