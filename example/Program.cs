@@ -7,14 +7,13 @@ using UnityEngine.UI;
 
 static class Program
 {
-	static Team red = new Team { name = "Red", teamName = "Red" };
+	static Team red = new Team { teamName = "Red" };
 	static ShopItem noAds = new ShopItem { productId = "no_ads" };
 	static ShopItem infinityEnergy = new ShopItem { productId = "infinity_energy" };
-	static ShopItem energyPack = new ShopItem { productId = "energy_pack" };
 
-	static Button play, ballsMode, redTeam, buyEnergy, oneMoreChance, menu;
+	static Button play, ballsMode, redTeam, oneMoreChance, menu;
 	static Text best, timer;
-	static GameObject shop;
+	static GameObject noEnergy;
 	static Ball ball;
 	static Target target;
 	static Goal goal;
@@ -24,7 +23,7 @@ static class Program
 	{
 		// A fresh install: the session starts from no saved values.
 		PlayerPrefs.DeleteAll();
-		SceneManager.sceneLoaded += (scene, mode) => LayOut(scene.name);
+		SceneManager.sceneLoaded += scene => LayOut(scene.name);
 
 		SceneManager.LoadScene("Menu");
 		Engine.Run(1);
@@ -48,9 +47,7 @@ static class Program
 		Say($"Scene {SceneManager.GetActiveScene().name}: best in Balls {best.text}, energy {Energy.Value}, timer '{timer.text}'");
 		Click(play);
 		Engine.Run(1);
-		Say($"Scene {SceneManager.GetActiveScene().name}, shop open: {shop.activeSelf}");
-		Click(buyEnergy);
-		Say($"Energy after an unpaid purchase: {Energy.Value}");
+		Say($"Scene {SceneManager.GetActiveScene().name}, energy {Energy.Value}, no-energy panel shown: {noEnergy.activeSelf}");
 	}
 
 	static void LayOut(string scene)
@@ -58,13 +55,6 @@ static class Program
 		Say($"-- scene {scene} loaded");
 		if (scene == "Menu")
 		{
-			Add<GameSettings>();
-			Add<Crosspromo>(c =>
-			{
-				c.banner = new GameObject("Banner");
-				c.icon = new GameObject("Icon");
-				c.URL = "market://details?id=example";
-			});
 			timer = Add<Text>();
 			Energy energy = Add<Energy>(e => { e.firstStartValue = 1; e.maxValue = 5; e.cooldown = 300; e.timer = timer; e.infinityEnergy = infinityEnergy; });
 			LevelLoader loader = Add<LevelLoader>();
@@ -72,20 +62,15 @@ static class Program
 			{
 				c.onEnergyGraterOrEqual.AddListener(() => energy.Consume(1));
 				c.onEnergyGraterOrEqual.AddListener(loader.LoadGame);
-				c.onEnergySmaller.AddListener(() => shop.SetActive(true));
+				c.onEnergySmaller.AddListener(() => noEnergy.SetActive(true));
 			});
 			play = Button("Play", () => checker.Check(1));
 			ballsMode = Button("Balls", Add<GameModeSelector>().Balls);
-			redTeam = Button("Red team", () => Add<TeamSelection>().Select(red));
+			TeamSelection selection = Add<TeamSelection>();
+			redTeam = Button("Red team", () => selection.Select(red));
 			best = Add<BestInGameMode>(b => b.gameMode = GameMode.Balls).GetComponent<Text>();
-			shop = new GameObject("Buy energy");
-			shop.SetActive(false);
-			BuyEnergy buy = shop.AddComponent<BuyEnergy>();
-			buy.count = 5;
-			buy.item = energyPack;
-			buy.infinityEnergy = infinityEnergy;
-			buyEnergy = buy.GetComponent<Button>();
-			buyEnergy.onClick.AddListener(buy.Buy);
+			noEnergy = new GameObject("No energy");
+			noEnergy.SetActive(false);
 		}
 		else if (scene == "Loading")
 		{
@@ -101,7 +86,6 @@ static class Program
 			goal = Add<Goal>();
 			outTrigger = Add<OutTrigger>();
 			Add<GameManager>();
-			Add<PlayerStatisticsCounter>();
 			Add<AdMob>(a => { a.autoGameOver = true; a.noAds = noAds; });
 			GameManager.endGame.AddListener(() => Say($"Game over: score {GameManager.Score}"));
 			oneMoreChance = Button("One more chance", Add<GiveOneMoreChance>().Give);

@@ -4,9 +4,7 @@ public class Championship : MonoBehaviour
 {
 	public static Team playersTeam;
 
-	/// <summary>
-	/// The selected team becomes the player's; the team selected after this is the opponent.
-	/// </summary>
+	// The team selected after this is the opponent.
 	public void Begin()
 	{
 		playersTeam = TeamSelection.currentTeam;

@@ -9,9 +9,7 @@ public class GameManager : MonoBehaviour
 	public static UnityEvent onScore = new UnityEvent();
 	public static UnityEvent endGame = new UnityEvent();
 
-	/// <summary>
-	/// Balls and time (seconds) left in this game.
-	/// </summary>
+	// Left in this game; Time in seconds.
 	public static int Balls;
 	public static float Time;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-/// <summary>
-/// Sits in the loading scene and opens the scene that LevelLoader stored in "NextLevel".
-/// </summary>
+// The loading scene's reader: opens the scene that LevelLoader stored in "NextLevel".
 public class LoadingScreen : MonoBehaviour
 {
 	private void Start()

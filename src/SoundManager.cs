@@ -15,9 +15,7 @@ public static class SoundManager
 			Object.Destroy(source.gameObject, clip.length);
 	}
 
-	/// <summary>
-	/// One background source lives across scene loads; the clip it already plays is not restarted.
-	/// </summary>
+	// One source lives across scene loads and does not restart the clip it plays.
 	public static void PlayInBackground(AudioClip clip, float volume, bool loop, AudioMixerGroup output)
 	{
 		if (!background)

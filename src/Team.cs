@@ -6,9 +6,7 @@ public class Team : ScriptableObject
 
 	public Texture bigFlag;
 
-	/// <summary>
-	/// The statistics are kept in PlayerPrefs under the team's name.
-	/// </summary>
+	// Kept in PlayerPrefs under the team's name.
 	public int TotalKicks
 	{
 		get { return PlayerPrefs.GetInt(teamName + "Kicks"); }

@@ -8,15 +8,11 @@ public static class AppStore
 
 	public static void Purchase(string productId, Action<bool> done) => done(purchasesPass);
 
-	// For tests only.
+	// These two are for tests only.
 	public static void SetReceipt(string productId, bool has)
 	{
-		if (has)
-			receipts.Add(productId);
-		else
-			receipts.Remove(productId);
+		_ = has ? receipts.Add(productId) : receipts.Remove(productId);
 	}
 
-	// For tests only.
 	public static void LetPurchasesPass(bool pass) => purchasesPass = pass;
 }

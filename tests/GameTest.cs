@@ -1,21 +1,22 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts in an empty scene with cleared PlayerPrefs and the game's static state reset.
-/// </summary>
+// Each test starts in an empty scene with cleared PlayerPrefs and the game's static state reset.
 public abstract class GameTest
 {
 	protected static List<string> loadedScenes = new List<string>();
+	protected static ShopItem noAds = new ShopItem { productId = "no_ads" };
+	protected static ShopItem infinity = new ShopItem { productId = "infinity_energy" };
 
 	static GameTest()
 	{
-		SceneManager.sceneLoaded += (scene, mode) => loadedScenes.Add(scene.name);
+		SceneManager.sceneLoaded += scene => loadedScenes.Add(scene.name);
 	}
 
 	protected GameTest()
@@ -23,13 +24,17 @@ public abstract class GameTest
 		SceneManager.LoadScene("Test");
 		loadedScenes.Clear();
 		PlayerPrefs.DeleteAll();
+		Time.time = 0;
 		Time.timeScale = 1;
 		MissionManager.gameMode = GameMode.Balls;
+		AppStore.LetPurchasesPass(false);
+		AppStore.SetReceipt(noAds.productId, false);
+		AppStore.SetReceipt(infinity.productId, false);
+		foreach (UnityEvent e in new[] { GameManager.startRound, GameManager.beginStrike, GameManager.onGoal, GameManager.onScore, GameManager.endGame })
+			e.RemoveAllListeners();
 	}
 
-	/// <summary>
-	/// Adds a component on a new object, its fields set before it wakes, as a scene file would.
-	/// </summary>
+	// Adds a component on a new object, its fields set before it wakes, as a scene file would.
 	protected static T Add<T>(Action<T> set = null) where T : Component
 	{
 		GameObject go = new GameObject(typeof(T).Name);
@@ -40,8 +45,8 @@ public abstract class GameTest
 		return component;
 	}
 
-	protected static void Enter<T>(T trigger) where T : Component
+	protected static void Enter(Component trigger)
 	{
-		trigger.gameObject.SendMessage("OnTriggerEnter", new Collider());
+		trigger.gameObject.SendMessage("OnTriggerEnter");
 	}
 }

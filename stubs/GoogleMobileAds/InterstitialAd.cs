@@ -1,4 +1,4 @@
-// Stand-in for Google mobile ads' InterstitialAd: it loads on a later frame; Show records the display and closes it.
+// Stand-in for Google mobile ads' InterstitialAd: loads on a later frame; Show is recorded and closes it.
 using UnityEngine;
 
 namespace GoogleMobileAds.Api;

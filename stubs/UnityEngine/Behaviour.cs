@@ -32,7 +32,7 @@ public class Behaviour : Component
 			Call("OnEnable");
 	}
 
-	// Calls the named message if this script has it, with the argument when it takes one.
+	// Calls the message if the script has it.
 	internal void Call(string method, object arg = null)
 	{
 		MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -31,7 +31,6 @@ public static class Engine
 		Each("LateUpdate");
 	}
 
-	// Start goes to the scripts not yet started, every other call to those started.
 	static void Each(string method)
 	{
 		foreach (GameObject go in GameObject.all.ToArray())

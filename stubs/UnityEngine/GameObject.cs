@@ -21,6 +21,8 @@ public class GameObject : Object
 		all.Add(this);
 	}
 
+	public static GameObject Find(string name) => all.Find(g => g.name == name);
+
 	public static GameObject FindWithTag(string tag) => all.Find(g => g.tag == tag);
 
 	public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -36,7 +38,6 @@ public class GameObject : Object
 		foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(UnityEvent)))
 			f.SetValue(c, f.GetValue(c) ?? new UnityEvent());
 		components.Add(c);
-		// On an inactive object the component wakes when the object is first activated.
 		if (activeSelf)
 			(c as Behaviour)?.Wake();
 		return c;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's MonoBehaviour: delayed calls and coroutines, run by Engine's frames.
+// Stand-in for Unity's MonoBehaviour.
 using System.Collections;
 
 namespace UnityEngine;

@@ -1,7 +1,6 @@
 // Stand-in for Unity's RequireComponent, honoured by AddComponent.
 namespace UnityEngine;
 
-[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 public class RequireComponent : Attribute
 {
 	public Type type;

@@ -3,8 +3,6 @@ namespace UnityEngine.Events;
 
 public delegate void UnityAction();
 
-public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-
 public class UnityEvent
 {
 	List<UnityAction> listeners = new();

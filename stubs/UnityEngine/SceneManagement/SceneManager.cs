@@ -1,15 +1,12 @@
-// Stand-in for Unity's SceneManager: sceneLoaded is where the host lays the new scene out.
-// Build indices are given in the order scenes are first loaded.
+// Stand-in for Unity's SceneManager; build indices follow the order scenes are first loaded.
 namespace UnityEngine.SceneManagement;
-
-public enum LoadSceneMode { Single }
 
 public static class SceneManager
 {
 	static List<string> names = new();
 	static Scene active;
 
-	public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
+	public static event Action<Scene> sceneLoaded;
 
 	public static Scene GetActiveScene() => active;
 
@@ -22,6 +19,6 @@ public static class SceneManager
 		if (!names.Contains(sceneName))
 			names.Add(sceneName);
 		active = new Scene { name = sceneName, buildIndex = names.IndexOf(sceneName) };
-		sceneLoaded?.Invoke(active, LoadSceneMode.Single);
+		sceneLoaded?.Invoke(active);
 	}
 }
