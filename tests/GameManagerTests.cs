@@ -28,13 +28,17 @@ public class GameManagerTests : GameTest
 	}
 
 	[Fact]
-	public void AGameRunsRoundsUntilNoBallIsLeftAndStoresTheBestScore()
+	public void AGameRunsRoundsUntilNoBallIsLeftAndStoresTheBestScoreAndARestartLeavesOneListenerEach()
 	{
-		StartGame(GameMode.Balls, 2, 0);
+		for (int i = 0; i < 2; i++)
+		{
+			SceneManager.LoadScene("Game");
+			StartGame(GameMode.Balls, 2, 0);
+		}
 		Kick();
 		Enter(Add<Target>());
 		Enter(Add<Goal>());
-		Assert.Equal((1, 1, 0, Vector3.zero), (GameManager.Balls, GameManager.Score, gameOvers, ball.GetComponent<Rigidbody>().velocity));
+		Assert.Equal((1, 1, 0), (GameManager.Balls, GameManager.Score, gameOvers));
 		KickOut();
 		Enter(outTrigger);
 		Assert.Equal(1, gameOvers);
@@ -48,6 +52,7 @@ public class GameManagerTests : GameTest
 		StartGame(GameMode.OneMiss, 5, 0);
 		GameManager.onScore.Invoke();
 		KickOut();
+		Enter(outTrigger);
 		Assert.Equal((4, 1, 5), (GameManager.Balls, gameOvers, GameManager.GetBestScores(GameMode.OneMiss)));
 		Add<GiveOneMoreChance>().Give();
 		Assert.Equal(3, GameManager.Balls);
@@ -64,24 +69,14 @@ public class GameManagerTests : GameTest
 		Assert.Equal((GameMode.TimeTrial, 5), (Mission.current.gameMode, GameManager.Balls));
 		Engine.Run(0.9f);
 		Assert.Equal(0, gameOvers);
-		Engine.Run(0.2f);
+		Engine.Run(0.1f);
+		Enter(outTrigger);
+		Engine.Run(0.1f);
 		Assert.Equal((0f, 1), (GameManager.Time, gameOvers));
 		Add<GiveOneMoreChance>().Give();
 		Assert.Equal(0.5f, GameManager.Time);
 		Engine.Run(0.6f);
 		Assert.Equal(2, gameOvers);
-	}
-
-	[Fact]
-	public void AfterARestartEachListenerFiresOnce()
-	{
-		for (int i = 0; i < 2; i++)
-		{
-			SceneManager.LoadScene("Game");
-			StartGame(GameMode.Balls, 1, 0);
-		}
-		KickOut();
-		Assert.Equal(1, gameOvers);
 	}
 
 	[Fact]

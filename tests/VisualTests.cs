@@ -68,6 +68,8 @@ public class VisualTests : GameTest
 		go.SendMessage("OnBecameVisible");
 		Engine.Run(0.02f);
 		Assert.Equal(0.75f, mat.mainTextureOffset.y);
+		Engine.Run(0.2f);
+		Assert.Equal(0, mat.mainTextureOffset.y);
 	}
 
 	static readonly string[] Names = { "Cheer", "Idle" };

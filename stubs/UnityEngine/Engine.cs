@@ -3,21 +3,19 @@ namespace UnityEngine;
 
 public static class Engine
 {
-	const float Step = 0.02f;
-
 	static List<(Object owner, float due, Action action)> timers = new();
 
 	internal static void Schedule(Object owner, float delay, Action action) => timers.Add((owner, Time.time + delay, action));
 
 	public static void Run(float seconds)
 	{
-		for (int i = Math.Max(1, (int)Math.Round(seconds / Step)); i > 0; i--)
+		for (int i = Math.Max(1, (int)Math.Round(seconds / Time.fixedDeltaTime)); i > 0; i--)
 			Frame();
 	}
 
 	static void Frame()
 	{
-		Time.deltaTime = Step * Time.timeScale;
+		Time.deltaTime = Time.fixedDeltaTime * Time.timeScale;
 		Time.time += Time.deltaTime;
 		Each("Start");
 		Each("FixedUpdate");
