@@ -38,7 +38,7 @@ public class GameManagerTests : GameTest
 		Kick();
 		Enter(Add<Target>());
 		Enter(Add<Goal>());
-		Assert.Equal((1, 1, 0), (GameManager.Balls, GameManager.Score, gameOvers));
+		Assert.Equal((1, 1, 0, Vector3.zero), (GameManager.Balls, GameManager.Score, gameOvers, ball.GetComponent<Rigidbody>().velocity));
 		KickOut();
 		Enter(outTrigger);
 		Assert.Equal(1, gameOvers);
