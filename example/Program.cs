@@ -93,15 +93,7 @@ static class Program
 		}
 	}
 
-	static T Add<T>(Action<T> set = null) where T : Component
-	{
-		GameObject go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		T component = go.AddComponent<T>();
-		set?.Invoke(component);
-		go.SetActive(true);
-		return component;
-	}
+	static T Add<T>(Action<T> set = null) where T : Component => Engine.Place(set);
 
 	static Button Button(string name, UnityAction onClick)
 	{

@@ -34,16 +34,7 @@ public abstract class GameTest
 			e.RemoveAllListeners();
 	}
 
-	// Adds a component on a new object, its fields set before it wakes, as a scene file would.
-	protected static T Add<T>(Action<T> set = null) where T : Component
-	{
-		GameObject go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		T component = go.AddComponent<T>();
-		set?.Invoke(component);
-		go.SetActive(true);
-		return component;
-	}
+	protected static T Add<T>(Action<T> set = null) where T : Component => Engine.Place(set);
 
 	protected static void Enter(Component trigger)
 	{

@@ -7,6 +7,17 @@ public static class Engine
 
 	internal static void Schedule(Object owner, float delay, Action action) => timers.Add((owner, Time.time + delay, action));
 
+	// Places a component on a new object, its fields set before it wakes, as a scene file would.
+	public static T Place<T>(Action<T> set = null) where T : Component
+	{
+		GameObject go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		T component = go.AddComponent<T>();
+		set?.Invoke(component);
+		go.SetActive(true);
+		return component;
+	}
+
 	public static void Run(float seconds)
 	{
 		for (int i = Math.Max(1, (int)Math.Round(seconds / Time.fixedDeltaTime)); i > 0; i--)
