@@ -93,17 +93,17 @@ public class Energy : MonoBehaviour
 			timer.text = restTime.Minutes + ":" + (restTime.Seconds > 9 ? string.Empty : "0") + restTime.Seconds;
 
 			// Whole cooldowns since the timer start: cooldown 300 with 750 s passed adds 2.
-			int energyPanded = (int)(passed.TotalSeconds / cooldown);
+			int energyRestored = (int)(passed.TotalSeconds / cooldown);
 
-			if(energyPanded > 0)
+			if(energyRestored > 0)
 			{
-				Value = Value + energyPanded < maxValue ? Value + energyPanded : maxValue;
+				Value = Value + energyRestored < maxValue ? Value + energyRestored : maxValue;
 
 				if(Value < maxValue)
 				{
 					// Advances the start by only the cooldowns granted, so the leftover 150 s
 					// carries into the next point.
-					StartEnergyTimer(energyTimerStart.AddSeconds(energyPanded * cooldown));
+					StartEnergyTimer(energyTimerStart.AddSeconds(energyRestored * cooldown));
 				}
 			}
 		}
