@@ -9,8 +9,8 @@ public class TargetText : MonoBehaviour
         RectTransform baseRect = transform.parent.GetComponent<RectTransform>();
         RectTransform mask = GameObject.FindWithTag("GoalMask").GetComponent<RectTransform>();
 
-        Vector2 minScale = textRect.offsetMin;
-        Vector2 maxScale = textRect.offsetMax;
+        Vector2 minOffset = textRect.offsetMin;
+        Vector2 maxOffset = textRect.offsetMax;
 
         // Distance from the label's right edge to the mask's right edge, with both centred in the
         // mask.
@@ -19,8 +19,8 @@ public class TargetText : MonoBehaviour
         // and pull the offset in.
         if(maxX < (textRect.anchorMax.x - 1) * baseRect.rect.width)
         {
-            maxScale.x += maxX;
-            textRect.offsetMax = maxScale;
+            maxOffset.x += maxX;
+            textRect.offsetMax = maxOffset;
 
             textRect.anchorMax = new Vector2(1, textRect.anchorMax.y);
         }
@@ -29,8 +29,8 @@ public class TargetText : MonoBehaviour
         float maxY = mask.rect.height/2 - baseRect.anchoredPosition.y - baseRect.rect.height/2;
         if(maxY < (textRect.anchorMax.y - 1) * baseRect.rect.height)
         {
-            maxScale.y += maxY;
-            textRect.offsetMax = maxScale;
+            maxOffset.y += maxY;
+            textRect.offsetMax = maxOffset;
 
             textRect.anchorMax = new Vector2(textRect.anchorMax.x, 1);
         }
@@ -41,8 +41,8 @@ public class TargetText : MonoBehaviour
         {
             // Subtracting moves the left edge inward by the overflow, e.g. minX of -20 moves
             // offsetMin.x by +20.
-            minScale.x -= minX;
-            textRect.offsetMin = minScale;
+            minOffset.x -= minX;
+            textRect.offsetMin = minOffset;
 
             textRect.anchorMin = new Vector2(0, textRect.anchorMin.y);
         }
@@ -51,8 +51,8 @@ public class TargetText : MonoBehaviour
         float minY = baseRect.anchoredPosition.y - baseRect.rect.height/2 + mask.rect.height/2;
         if(minY < -textRect.anchorMin.y * baseRect.rect.height)
         {
-            minScale.y -= minY;
-            textRect.offsetMin = minScale;
+            minOffset.y -= minY;
+            textRect.offsetMin = minOffset;
 
             textRect.anchorMin = new Vector2(textRect.anchorMin.x, 0);
         }
